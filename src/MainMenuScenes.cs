@@ -12,8 +12,9 @@ public class MainMenuScenes : MonoBehaviour
     public GameObject GameCamera;
     void Start()
     {
-        // Each stat is clamped back to its default when a saved value has gone negative.
-        if (PlayerPrefs.GetInt("Sound") < 0)
+        // Sound starts on (1) on a first launch; each stat is clamped back to its default when a
+        // saved value has gone negative.
+        if (PlayerPrefs.GetInt("Sound") <= 0)
         {
             PlayerPrefs.SetInt("Sound", 1);
         }
@@ -52,7 +53,7 @@ public class MainMenuScenes : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("SelectedItem") > 4)
         {
-            PlayerPrefs.SetInt("LastItem", 0);
+            PlayerPrefs.SetInt("SelectedItem", 0);
         }
         PlayerPrefs.SetInt("Played", 1);
         if (PlayerPrefs.GetInt("CaseOpened") <= 0)

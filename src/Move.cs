@@ -97,7 +97,7 @@ public class Move : MonoBehaviour
             Money += 10;
             GameObject.DestroyObject(col.gameObject);
             col.gameObject.SetActive(false);
-            PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 101);
+            PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 250);
             PlayerPrefs.SetInt("CollectedMoney", PlayerPrefs.GetInt("CollectedMoney") + 250);
             PlayerPrefs.SetInt("EarnedMoney", PlayerPrefs.GetInt("EarnedMoney") + 250);
         }

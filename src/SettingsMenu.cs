@@ -134,7 +134,7 @@ public class SettingsMenu : MonoBehaviour
     }
     public void SoundSwitch()
     {
-        // Toggles only between 1 and 2, so an unset value of 0 stays unchanged.
+        // Toggles between 1 and 2; the main menu sets 1 on a first launch.
         if (PlayerPrefs.GetInt("Sound") == 1)
         {
             PlayerPrefs.SetInt("Sound", 2);
