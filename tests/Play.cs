@@ -19,7 +19,12 @@ public abstract class Play
     // Runs the commands and gives the last screen.
     protected static string Do(params string[] commands)
     {
-        return commands.Select(Host.Run).Last();
+        string screen = null;
+        foreach (string c in commands)
+        {
+            screen = Host.Run(c);
+        }
+        return screen;
     }
 
     // Opens the scene of that build index, as LoadScene does, and runs its first frame.
