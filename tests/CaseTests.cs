@@ -17,7 +17,7 @@ public class CaseTests : Play
     {
         Do("wait 0.2", "caseBttn 0");
         Transform strip = Find("sp").transform;
-        Assert.Equal(80, strip.childCount);
+        Assert.Equal(80, strip.Cast<Transform>().Count());
         Assert.Equal(1, Pref("CaseOpened"));
         Do("wait 1");
         Assert.True(strip.position.x < 700);

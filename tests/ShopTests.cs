@@ -34,7 +34,7 @@ public class ShopTests : Play
         Do("wait 1");
         Transform cam = Find("Main Camera").transform;
         Assert.True(cam.position.x > 0.5f);
-        Assert.Equal(0, (cam.TransformDirection(Vector3.forward) - (-cam.position).normalized).magnitude, 2);
+        Assert.Equal(0, (cam.TransformDirection(Vector3.forward) - (Vector3.zero - cam.position).normalized).magnitude, 2);
         Assert.NotEqual(Vector3.zero, Find("Top").transform.eulerAngles);
     }
 

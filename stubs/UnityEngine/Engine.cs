@@ -86,6 +86,7 @@ namespace UnityEngine
             invokes.Clear();
             coroutines.Clear();
             started.Clear();
+            sceneToLoad = -1;
             buildIndex = index;
             BuildScene?.Invoke(index);
         }

@@ -188,8 +188,6 @@ namespace UnityEngine
             return children[index];
         }
 
-        public int childCount { get { return children.Count; } }
-
         public IEnumerator GetEnumerator()
         {
             return children.ToList().GetEnumerator();
@@ -266,7 +264,6 @@ namespace UnityEngine
     {
         public Vector3 velocity;
         public float drag;
-        public float mass = 1;
         public bool isKinematic;
         public float maxAngularVelocity = 7;
 
@@ -274,7 +271,7 @@ namespace UnityEngine
         {
             if (!isKinematic)
             {
-                velocity += force / mass * Time.fixedDeltaTime;
+                velocity += force * Time.fixedDeltaTime;
             }
         }
 
