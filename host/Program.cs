@@ -102,14 +102,7 @@ public static class Host
             MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == name[^1] && x.DeclaringType.Assembly != typeof(GameObject).Assembly && x.GetParameters().Length == args.Length);
             if (m != null && (name.Length == 1 || c.GetType().Name == name[0]))
             {
-                try
-                {
-                    m.Invoke(c, args);
-                }
-                catch (TargetInvocationException e)
-                {
-                    Console.Error.WriteLine(c.GetType().Name + "." + m.Name + ": " + e.InnerException.Message);
-                }
+                Engine.Send(c, m.Name, args);
                 return true;
             }
         }

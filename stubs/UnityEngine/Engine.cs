@@ -155,9 +155,7 @@ namespace UnityEngine
             destroyed.Clear();
             if (sceneToLoad >= 0)
             {
-                int index = sceneToLoad;
-                sceneToLoad = -1;
-                Load(index);
+                Load(sceneToLoad);
             }
         }
 
