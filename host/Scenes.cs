@@ -21,7 +21,7 @@ public static class Scenes
         "11 leftRight 0 0 51 0 90 0", "11 leftRight2 0 0 51 0 90 0", "11 lift 0 9 0 0 0 0",
         "12 bridge 0 0 0 -30 0 0", "12 balyoz -21.35 5.472 63.48 0 0 0", "12 yanyana -45.5 4.04 72.71 0 0 0",
         "13 diken 17.1 1.88 65.4 0 0 0", "13 balyoz 15.4 4.122 68.02 0 0 0",
-        "15 pushingCube -10 0 0 0 0 0", "15 bridge 0 0 0 390 0 0", "15 balyoz 14.1 0 71.519 0 0 0",
+        "15 pushingCube -10 0 0 0 0 0", "15 bridge 0 0 0 -30 0 0", "15 balyoz 14.1 0 71.519 0 0 0",
         "16 balyoz3 25 0 0 0 0 0",
         "17 box 0 0 14.7 0 0 0",
     };

@@ -114,6 +114,7 @@ public class CaseScript : MonoBehaviour
 		PlayerPrefs.SetInt("Rolled", 0);
 
 		openCase = true;
+		scrollSpeed = -20f;
 		gameObject.SetActive(true);
 		simulateCases();
 		// Velocity varies per opening, which changes the stop time.

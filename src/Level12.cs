@@ -27,9 +27,9 @@ public class Level12 : MonoBehaviour
             RightHammer3.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
 
             // Only the first hammer of each set is checked, and the other two follow it in
-            // lockstep. The 10 degree window is wider than one 0.5 degree step, so the test cannot
+            // lockstep. The 315 to 320 window is 5 degrees wide, about 10 steps, so the test cannot
             // be skipped over.
-            if (RightHammer1.transform.eulerAngles.x >= 0 && RightHammer1.transform.eulerAngles.x < 10)
+            if (RightHammer1.transform.eulerAngles.x <= 320 && RightHammer1.transform.eulerAngles.x > 315)
             {
                 PlayerPrefs.SetInt("Level12HammersR", 2);
             }
@@ -41,9 +41,9 @@ public class Level12 : MonoBehaviour
             RightHammer1.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             RightHammer2.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             RightHammer3.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
-            // The 315 to 320 window is 5 degrees wide, about 10 steps. It bounds a swing of
-            // roughly 40 degrees, from 320 up to 0.
-            if (RightHammer1.transform.eulerAngles.x <= 320 && RightHammer1.transform.eulerAngles.x > 315)
+            // The 0 to 10 window is wider than one 0.5 degree step. The two windows bound a swing
+            // of roughly 40 degrees, from 320 up to 0.
+            if (RightHammer1.transform.eulerAngles.x >= 0 && RightHammer1.transform.eulerAngles.x < 10)
             {
                 PlayerPrefs.SetInt("Level12HammersR", 1);
             }
@@ -58,7 +58,7 @@ public class Level12 : MonoBehaviour
             LeftHammer2.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
             LeftHammer3.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
             // The left set uses the same limits as the right, so both swing through the same arc.
-            if (LeftHammer.transform.eulerAngles.x >= 0 && LeftHammer.transform.eulerAngles.x < 10)
+            if (LeftHammer.transform.eulerAngles.x <= 320 && LeftHammer.transform.eulerAngles.x > 315)
             {
                 PlayerPrefs.SetInt("Level12HammersL", 2);
             }
@@ -68,7 +68,7 @@ public class Level12 : MonoBehaviour
             LeftHammer.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             LeftHammer2.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             LeftHammer3.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
-            if (LeftHammer.transform.eulerAngles.x <= 320 && LeftHammer.transform.eulerAngles.x > 315)
+            if (LeftHammer.transform.eulerAngles.x >= 0 && LeftHammer.transform.eulerAngles.x < 10)
             {
                 PlayerPrefs.SetInt("Level12HammersL", 1);
             }

@@ -31,7 +31,7 @@ public class Level8 : MonoBehaviour
             // bridge is tilted back and the turning stops once it reaches 0.
             if (bridge.transform.rotation.x < 0)
             {
-                bridge.transform.Rotate(new Vector3(-10f, 0, 0) * Time.fixedDeltaTime);
+                bridge.transform.Rotate(new Vector3(10f, 0, 0) * Time.fixedDeltaTime);
             }
         }
         // BalyozMove 1 to 4 walks the hammer round four corners of a diamond at 0.7 units per

@@ -41,8 +41,7 @@ public class PauseDeathWin : MonoBehaviour
         }
         if (paused == true && died == false && won == false)
         {
-            // 1 - timeScale toggles between 0 and 1 every frame while the panel stays open.
-            Time.timeScale = 1 - Time.timeScale;
+            Time.timeScale = 0;
             pausePanel.SetActive(true);
             pauseButton.SetActive(false);
             VJ.SetActive(false);
@@ -53,14 +52,14 @@ public class PauseDeathWin : MonoBehaviour
         }
         if (died == true && paused == false && won == false)
         {
-            Time.timeScale = 1 - Time.timeScale;
+            Time.timeScale = 0;
             diedPanel.SetActive(true);
             pauseButton.SetActive(false);
             VJ.SetActive(false);
         }
         if (died == false && paused == false && won == true)
         {
-            Time.timeScale = 1 - Time.timeScale;
+            Time.timeScale = 0;
             winPanel.SetActive(true);
             pauseButton.SetActive(false);
             VJ.SetActive(false);

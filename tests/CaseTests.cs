@@ -30,6 +30,11 @@ public class CaseTests : Play
         Assert.Contains("goldText \"" + Pref("Money") + "\"", screen);
         Assert.Equal(new Vector2(270, 270), Find("finalDrop").GetComponent<RectTransform>().sizeDelta);
         Assert.Equal(new Vector2(3840, 2160), Find("bdImg").GetComponent<RectTransform>().sizeDelta);
+        // A second opening scrolls and slows down again before it pays.
+        Do("caseBttn 0", "wait 1");
+        Assert.Equal(0, Pref("Rolled"));
+        Do("wait 12");
+        Assert.Equal(1, Pref("Rolled"));
     }
 
     [Fact]

@@ -64,7 +64,7 @@ public class ObstacleTests : Play
     {
         Open(15);
         Do("wait 1");
-        Assert.Equal(30, Find("bridge").transform.eulerAngles.x, 2);
+        Assert.Equal(-30, Read("bridge", "rx"), 2);
         Find("pushingCube").transform.position = new Vector3(-14, 0, 0);
         Do("wait 4");
         Assert.True(Find("pushingCube").GetComponent<Rigidbody>().isKinematic);
@@ -82,6 +82,8 @@ public class ObstacleTests : Play
         {
             Engine.Frame();
             flips += Pref("Level12HammersR") != last ? 1 : 0;
+            Assert.InRange(Read("RightHammer1", "rx"), -41, 1);
+            Assert.InRange(Read("LeftHammer", "rx"), -41, 1);
         }
         Assert.True(flips >= 2);
     }

@@ -31,6 +31,16 @@ public class PauseTests : Play
         return Script<PauseDeathWin>();
     }
 
+    // Runs two frames and checks that time stands still in both.
+    static void TimeStaysStopped()
+    {
+        for (int i = 0; i < 2; i++)
+        {
+            Engine.Frame();
+            Assert.Equal(0, Time.timeScale);
+        }
+    }
+
     [Fact]
     public void PauseDeathWinShowsThePanelOfTheOneFlagSet()
     {
@@ -38,15 +48,17 @@ public class PauseTests : Play
         string screen = Do("PauseDeathWin.Pause");
         Assert.Contains("pausePanel\n", screen);
         Assert.DoesNotContain("pauseButton", screen);
-        Assert.Equal(0, Time.timeScale);
+        TimeStaysStopped();
         Do("PauseDeathWin.Pause");
         Assert.Equal(1, Time.timeScale);
         Find("ball").transform.position = new Vector3(0, -8, 0);
         Assert.Contains("diedPanel\n", Do("wait 0.02"));
         Assert.DoesNotContain("winPanel", Host.Show());
+        TimeStaysStopped();
         AddPauseDeathWin().won = true;
         Assert.Contains("winPanel\n", Do("wait 0.02"));
         Assert.DoesNotContain("diedPanel", Host.Show());
+        TimeStaysStopped();
         PauseDeathWin controller = AddPauseDeathWin();
         Script<Timer>().time = 0.01f;
         Assert.Contains("diedPanel\n", Do("wait 0.02"));
