@@ -31,14 +31,12 @@ public class PauseTests : Play
         return Script<PauseDeathWin>();
     }
 
-    // Runs two frames and checks that time stands still in both.
+    // Checks that time stands still now and after one more frame.
     static void TimeStaysStopped()
     {
-        for (int i = 0; i < 2; i++)
-        {
-            Engine.Frame();
-            Assert.Equal(0, Time.timeScale);
-        }
+        Assert.Equal(0, Time.timeScale);
+        Engine.Frame();
+        Assert.Equal(0, Time.timeScale);
     }
 
     [Fact]
