@@ -20,7 +20,7 @@ public class Level12 : MonoBehaviour
     {
         // Flag 1 lowers euler x. Unity reports eulerAngles in the range 0 to 360, so the swing
         // wraps from just above 0 to 359 and down to 320.
-        if (PlayerPrefs.GetInt("Level12HammersR") == 1) //yukarý
+        if (PlayerPrefs.GetInt("Level12HammersR") == 1) //yukarı
         {
             RightHammer1.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
             RightHammer2.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
@@ -36,7 +36,7 @@ public class Level12 : MonoBehaviour
         }
         // This is a separate if, so on the flipping step the hammer immediately turns back 0.5
         // degrees.
-        if (PlayerPrefs.GetInt("Level12HammersR") == 2) //aþaðý
+        if (PlayerPrefs.GetInt("Level12HammersR") == 2) //aşağı
         {
             RightHammer1.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             RightHammer2.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
@@ -52,7 +52,7 @@ public class Level12 : MonoBehaviour
 
 
 
-        if (PlayerPrefs.GetInt("Level12HammersL") == 1) //yukarý
+        if (PlayerPrefs.GetInt("Level12HammersL") == 1) //yukarı
         {
             LeftHammer.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
             LeftHammer2.transform.Rotate(new Vector3(-25, 0, 0) * Time.fixedDeltaTime);
@@ -63,7 +63,7 @@ public class Level12 : MonoBehaviour
                 PlayerPrefs.SetInt("Level12HammersL", 2);
             }
         }
-        if (PlayerPrefs.GetInt("Level12HammersL") == 2) //aþaðý
+        if (PlayerPrefs.GetInt("Level12HammersL") == 2) //aşağı
         {
             LeftHammer.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);
             LeftHammer2.transform.Rotate(new Vector3(25, 0, 0) * Time.fixedDeltaTime);

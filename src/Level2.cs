@@ -6,7 +6,7 @@ public class Level2 : MonoBehaviour
     /// Translate moves in each object's local space, while the limits below are tested on world
     /// position.
     /// </summary>
-    public GameObject lift, leftright; // Hareket ettireceðimiz Objemiz - Game Object we will move
+    public GameObject lift, leftright; // Hareket ettireceğimiz Objemiz - Game Object we will move
 
     void Start()
     {

@@ -7,7 +7,7 @@ public class Level4 : MonoBehaviour
     {
         // The two Leftright flags are not set here. A missing key reads 0, otherwise the last
         // saved value is used.
-        PlayerPrefs.SetInt("Level4up", 1); // Level girilince yukarý hareket edicek //When the level is entered, it will move up
+        PlayerPrefs.SetInt("Level4up", 1); // Level girilince yukarı hareket edicek //When the level is entered, it will move up
     }
 
     void FixedUpdate()

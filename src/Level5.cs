@@ -23,7 +23,7 @@ public class Level5 : MonoBehaviour
     {
         // rotation.x is a quaternion component, not an angle in degrees. The bridge turns until
         // that component reaches 0 or above. "Bridge" is read here and never set by this script.
-        if (bridge.transform.rotation.x < 0 && PlayerPrefs.GetInt("Bridge") == 1) // eðer yýldýz alýndýysa çalýþsýn // if yýldýz is picked up it will run
+        if (bridge.transform.rotation.x < 0 && PlayerPrefs.GetInt("Bridge") == 1) // eğer yıldız alındıysa çalışsın // if the star is picked up it will run
         {
             // At 35 degrees per second, about 0.7 degrees per 0.02 s step, so it can slightly
             // overshoot the point where x crosses 0.
@@ -38,7 +38,7 @@ public class Level5 : MonoBehaviour
         balyoz5.transform.Rotate(new Vector3(0, 15, 0) * Time.fixedDeltaTime);
         // Each hammer also moves, while spinning, between two points 4 units apart in z. This
         // takes 4 s at 1 unit per second.
-        if (PlayerPrefs.GetInt("Level5Balyoz") == 1) //yukarý
+        if (PlayerPrefs.GetInt("Level5Balyoz") == 1) //yukarı
         {
             // Hammers 1 and 5 travel opposite to 2 and 4, so neighbouring hammers cross each
             // other.
@@ -56,7 +56,7 @@ public class Level5 : MonoBehaviour
             }
         }
         // This is a separate if, so the step that flips the flag also takes the first step back.
-        if (PlayerPrefs.GetInt("Level5Balyoz") == 0) //aþaðý
+        if (PlayerPrefs.GetInt("Level5Balyoz") == 0) //aşağı
         {
             balyoz.transform.position = Vector3.MoveTowards(balyoz.transform.position, new Vector3(-21.35f, 5.472f, 61.48f), 1 * Time.fixedDeltaTime);
             balyoz2.transform.position = Vector3.MoveTowards(balyoz2.transform.position, new Vector3(-25.35f, 5.472f, 65.48f), 1 * Time.fixedDeltaTime);

@@ -28,7 +28,7 @@ public class Level6 : MonoBehaviour
         balyoz3.transform.Rotate(new Vector3(0, 15, 0) * Time.fixedDeltaTime);
 
 
-        if (PlayerPrefs.GetInt("Level6dikenler") == 1) //yukarý
+        if (PlayerPrefs.GetInt("Level6dikenler") == 1) //yukarı
         {
             // Diken moves to a fixed point, so on the first trip it may also travel in x and z.
             // The others change only y.
@@ -50,7 +50,7 @@ public class Level6 : MonoBehaviour
         }
         // On the way down, diken also moves at 0.4, in step with the others. They may not have
         // started from the same height.
-        if (PlayerPrefs.GetInt("Level6dikenler") == 0) //aþaðý
+        if (PlayerPrefs.GetInt("Level6dikenler") == 0) //aşağı
         {
             // This keeps the current x and z, so only y changes on the way down.
             diken.transform.position = Vector3.MoveTowards(diken.transform.position, new Vector3(diken.transform.position.x, 1.88f, diken.transform.position.z), 0.4f * Time.deltaTime);
