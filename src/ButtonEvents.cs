@@ -78,9 +78,9 @@ public class ButtonEvents : MonoBehaviour
 
     public void Restart()
     {
-        int numberoFScenes = SceneManager.GetActiveScene().buildIndex;
+        int currentScene = SceneManager.GetActiveScene().buildIndex;
         PlayerPrefs.SetInt("Playtime", PlayerPrefs.GetInt("Playtime") + 1);
-        SceneManager.LoadScene(numberoFScenes);
+        SceneManager.LoadScene(currentScene);
     }
 
     public void MainMenu()

@@ -83,6 +83,6 @@ public class DefaultBall : MonoBehaviour
     public void BackButton()
     {
         PlayerPrefs.SetInt("LastItem", 2);
-        UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+        SceneManager.LoadScene(1);
     }
 }

@@ -91,7 +91,6 @@ public class timethings : MonoBehaviour
         {
 
             Time.timeScale = 0;
-            Time.timeScale = 0;
             if (!increased)
             {
                 pauseCounter++;
