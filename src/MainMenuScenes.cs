@@ -81,7 +81,7 @@ public class MainMenuScenes : MonoBehaviour
     }
     public void Play()
     {
-        // Scene 7 is the first level; Move derives the level number as build index minus 7.
+        // Scene 7 is the level select; Move derives the level number as build index minus 7.
         SceneManager.LoadScene(7);
     }
     public void Shop()
